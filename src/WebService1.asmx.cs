@@ -31,7 +31,7 @@ namespace WebApplication25
         public DataTable getalldata(String username)
         {
             
-            DataTable dt = new DataTable();
+            DataTable dt = new DataTable("AttendanceTbl");
             SqlDataAdapter da = new SqlDataAdapter("select * from AttendanceTbl where Username = @username", sqlconn);
             da.SelectCommand.Parameters.AddWithValue("@username", (object)username ?? string.Empty);
             da.Fill(dt);
@@ -43,7 +43,7 @@ namespace WebApplication25
         public DataTable getallreqofEmployee(string username)
         {
            
-            DataTable dt = new DataTable();
+            DataTable dt = new DataTable("AttendanceTbl");
             SqlDataAdapter da = new SqlDataAdapter("select * from AttendanceTbl where Username = @username", sqlconn);
             da.SelectCommand.Parameters.AddWithValue("@username", (object)username ?? string.Empty);
             da.Fill(dt);
@@ -95,7 +95,7 @@ namespace WebApplication25
         [WebMethod]
         public DataTable GetAllEmployeereq(string username)
         {
-            DataTable dt = new DataTable();
+            DataTable dt = new DataTable("AttendanceTbl");
             SqlDataAdapter da = new SqlDataAdapter("select * from AttendanceTbl where Username = @username", sqlconn);
             da.SelectCommand.Parameters.AddWithValue("@username", (object)username ?? string.Empty);
             da.Fill(dt);
