@@ -52,17 +52,18 @@ namespace WebApplication25
 
         [WebMethod]
 
-        public void givestatusbymager(string s, string date)
+        public void givestatusbymager(string s, string date, string username)
         {
 
             if (s == "Approve")
             {
                 string approve = "Approve";
                 string present = "present";
-                SqlCommand cm = new SqlCommand("update AttendanceTbl set statuss = @statuss , Attendance=@attendance where Date =@date", sqlconn);
+                SqlCommand cm = new SqlCommand("update AttendanceTbl set statuss = @statuss , Attendance=@attendance where Date =@date and Username = @username", sqlconn);
                 cm.Parameters.AddWithValue("@statuss", approve.ToString());
                 cm.Parameters.AddWithValue("@attendance", present.ToString());
                 cm.Parameters.AddWithValue("@date", date.ToString());
+                cm.Parameters.AddWithValue("@username", username.ToString());
                 sqlconn.Open();
                 cm.ExecuteNonQuery();
                 sqlconn.Close();
@@ -73,17 +74,18 @@ namespace WebApplication25
         }
 
         [WebMethod]
-        public void GetAllreqforleavebymanager(string s,string date, string reqtype, String ManagerName)
+        public void GetAllreqforleavebymanager(string s,string date, string reqtype, String ManagerName, string username)
         
         {
 
             
 
             
-                SqlCommand cm = new SqlCommand("update AttendanceTbl set Findreq = @findreq , ReqType =@reqtype where Date =@date", sqlconn);
+                SqlCommand cm = new SqlCommand("update AttendanceTbl set Findreq = @findreq , ReqType =@reqtype where Date =@date and Username = @username", sqlconn);
                 cm.Parameters.AddWithValue("@findreq", s.ToString());
                 cm.Parameters.AddWithValue("@reqtype", reqtype.ToString());
                 cm.Parameters.AddWithValue("@date", date.ToString());
+                cm.Parameters.AddWithValue("@username", username.ToString());
                 sqlconn.Open();
                 cm.ExecuteNonQuery();
                 sqlconn.Close();
