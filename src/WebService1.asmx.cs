@@ -65,8 +65,14 @@ namespace WebApplication25
                 cm.Parameters.AddWithValue("@date", date.ToString());
                 cm.Parameters.AddWithValue("@username", username.ToString());
                 sqlconn.Open();
-                cm.ExecuteNonQuery();
-                sqlconn.Close();
+                try
+                {
+                    cm.ExecuteNonQuery();
+                }
+                finally
+                {
+                    sqlconn.Close();
+                }
             }
 
            
@@ -87,8 +93,14 @@ namespace WebApplication25
                 cm.Parameters.AddWithValue("@date", date.ToString());
                 cm.Parameters.AddWithValue("@username", username.ToString());
                 sqlconn.Open();
-                cm.ExecuteNonQuery();
-                sqlconn.Close();
+                try
+                {
+                    cm.ExecuteNonQuery();
+                }
+                finally
+                {
+                    sqlconn.Close();
+                }
         
     }
 
